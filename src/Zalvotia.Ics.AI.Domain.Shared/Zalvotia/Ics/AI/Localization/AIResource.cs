@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.AI.Localization
+{
+    public class AIResource
+    {
+    }
+}
