@@ -1,5 +1,4 @@
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp;
 using Volo.Abp.Settings;
 using Xunit;
 using Zalvotia.Ics.AI.Localization;
@@ -11,7 +10,7 @@ namespace Zalvotia.Ics.AI.Settings
         [Fact]
         public void Module_Defines_DefaultFilterIsClosedTrue()
         {
-            var serviceProvider = AbpApplicationFactory.Create<AIDomainModule>();
+            var serviceProvider = AITestModule.Start();
 
             var setting = serviceProvider.GetRequiredService<SettingDefinitionManager>()
                 .Get("Ics.AI.DefaultFilterIsClosedTrue");
