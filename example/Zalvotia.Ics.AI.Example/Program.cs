@@ -24,7 +24,9 @@ namespace Zalvotia.Ics.AI.Example
     {
         public static void Main(string[] args)
         {
-            var serviceProvider = AbpApplicationFactory.Create<AIExampleModule>();
+            using var application = AbpApplicationFactory.Create<AIExampleModule>();
+            application.Initialize();
+            var serviceProvider = application.ServiceProvider;
             serviceProvider.GetRequiredService<AIDbContext>().Database.EnsureCreated();
             var setting = serviceProvider.GetRequiredService<SettingDefinitionManager>()
                 .Get("Ics.AI.DefaultFilterIsClosedTrue");

@@ -11,7 +11,7 @@ namespace Volo.Abp
 {
     public static class AbpApplicationFactory
     {
-        public static IServiceProvider Create<TStartupModule>() where TStartupModule : AbpModule
+        public static AbpApplicationWithInternalServiceProvider Create<TStartupModule>() where TStartupModule : AbpModule
         {
             var moduleTypes = new List<Type>();
             AddModule(typeof(TStartupModule), moduleTypes);
@@ -29,7 +29,7 @@ namespace Volo.Abp
             }
 
             services.AddSingleton<SettingDefinitionManager>();
-            return services.BuildServiceProvider();
+            return new AbpApplicationWithInternalServiceProvider(services);
         }
 
         private static void AddModule(Type moduleType, List<Type> moduleTypes)
@@ -48,6 +48,28 @@ namespace Volo.Abp
             }
 
             moduleTypes.Add(moduleType);
+        }
+    }
+
+    public class AbpApplicationWithInternalServiceProvider : IDisposable
+    {
+        private readonly IServiceCollection _services;
+
+        public AbpApplicationWithInternalServiceProvider(IServiceCollection services)
+        {
+            _services = services;
+        }
+
+        public IServiceProvider ServiceProvider { get; private set; }
+
+        public void Initialize()
+        {
+            ServiceProvider = _services.BuildServiceProvider();
+        }
+
+        public void Dispose()
+        {
+            (ServiceProvider as IDisposable)?.Dispose();
         }
     }
 }

@@ -20,7 +20,9 @@ namespace Zalvotia.Ics.AI
 
         public static IServiceProvider Start()
         {
-            var serviceProvider = AbpApplicationFactory.Create<AITestModule>();
+            var application = AbpApplicationFactory.Create<AITestModule>();
+            application.Initialize();
+            var serviceProvider = application.ServiceProvider;
             serviceProvider.GetRequiredService<AIDbContext>().Database.EnsureCreated();
             return serviceProvider;
         }
